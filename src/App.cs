@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using DG.Tweening;
 using Newtonsoft.Json.Linq;
 using Render.Apis;
 using Render.Components;
