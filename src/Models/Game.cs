@@ -8,6 +8,7 @@ namespace Render.Models
     public class Game
     {
         private readonly JObject gameJson;
+        private List<JObject> order;
 
         public Game(JObject gameJson)
         {
@@ -48,7 +49,7 @@ namespace Render.Models
         /// </summary>
         public JObject NextScene(JObject current, bool enter = false)
         {
-            List<JObject> order = PlayOrder();
+            order ??= PlayOrder();
             string uuid = (string)current["uuid"];
             int i = uuid == null ? 0 : order.FindIndex(s => (string)s["uuid"] == uuid) + 1;
             if (i == 0 && uuid != null)
@@ -73,19 +74,19 @@ namespace Render.Models
         {
             List<JObject> scenes = Scenes().ToList();
             HashSet<string> uuids = scenes.Select(s => (string)s["uuid"]).ToHashSet();
-            List<JObject> order = new List<JObject>();
+            List<JObject> list = new List<JObject>();
 
             void add(IEnumerable<JObject> siblings)
             {
                 foreach (JObject s in siblings.OrderBy(s => s.IntGet("seq")))
                 {
-                    order.Add(s);
+                    list.Add(s);
                     add(scenes.Where(c => (string)c["parent_uuid"] == (string)s["uuid"]));
                 }
             }
 
             add(scenes.Where(s => !uuids.Contains((string)s["parent_uuid"] ?? "")));
-            return order;
+            return list;
         }
     }
 }

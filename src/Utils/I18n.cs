@@ -28,7 +28,7 @@ namespace Render.Utils
         public static string Translate(string key, JArray own = null, string lang = null)
         {
             bool match(JToken t) => t is JObject entry && (string)entry["key"] == key;
-            JToken found = (own ?? new JArray()).FirstOrDefault(match) ?? config.FirstOrDefault(match);
+            JToken found = own?.FirstOrDefault(match) ?? config.FirstOrDefault(match);
             return (string)found?[lang ?? locale] ?? key;
         }
     }
