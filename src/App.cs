@@ -943,8 +943,8 @@ namespace Render
 
             // The sign-in popup shows only if the chosen language is in the store's supported list
             // for this platform. Until the request returns, the stored config is an empty
-            // placeholder.
-            return ((JObject)storeConfig[storeId]).JArrayGet($"sign.{platform}.supportLanguages").Any(t => t!.Value<string>() == selectLanguage);
+            // placeholder, and with none stored (offline at start) an empty one is read.
+            return ((JObject)storeConfig.GetValueOrDefault(storeId, new JObject())).JArrayGet($"sign.{platform}.supportLanguages").Any(t => t!.Value<string>() == selectLanguage);
         }
         
         private bool IfPopupAdvertisement()
@@ -962,7 +962,7 @@ namespace Render
             }
 
             // 只有支援的語言才會顯示此廣告Popup
-            bool includes = ((JObject)storeConfig[storeId]).JObjectGet($"advertisement.{platform}").JArrayGet("supportLanguages").Any(t => t.Value<string>() == selectLanguage);
+            bool includes = ((JObject)storeConfig.GetValueOrDefault(storeId, new JObject())).JObjectGet($"advertisement.{platform}").JArrayGet("supportLanguages").Any(t => t.Value<string>() == selectLanguage);
             if (!includes)
             {
                 return false;

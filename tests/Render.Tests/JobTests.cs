@@ -205,7 +205,8 @@ namespace Render.Tests
                     c.Response.Close();
                 }
             });
-            JObject game = Game($"[{Home}] }}]", "[]", ", db: { sys: { env: { selectLanguage: { '1': 'en' } } } }");
+            string change = Button("en", "[{ type: 'language', action: 'change', payload: { code: 'en' } }]");
+            JObject game = Game($"[{Home}, {change}] }}]", "[]", ", db: { sys: { env: { selectLanguage: { '1': 'en' } } } }");
             void start()
             {
                 Start(game, baseUrl: url.TrimEnd('/'));
@@ -230,6 +231,11 @@ namespace Render.Tests
             PlayerPrefs.SetString("user", "");
             Start(game);
             Assert.Null(Find("advertisement"));
+            Assert.False(PopupSigninSignup.Singleton.isActive);
+
+            // Back online with no store config stored: the popup checks find nothing to show.
+            Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
+            Click("en");
             Assert.False(PopupSigninSignup.Singleton.isActive);
         }
 
