@@ -550,12 +550,11 @@ namespace Render
                         // changed by the merge.
                         for (int j = 0; j < components.Count; j++)
                         {
-                            var componetns = (JObject)components[j];
-                            string id = (string)componetns["id"];
+                            var component = (JObject)components[j];
+                            string id = (string)component["id"];
                             if (from.Equals(id))
                             {
-                                var _t_JObject = (JObject)((JObject)componetns).DeepClone();
-                                JSON.Merge(o, _t_JObject);
+                                JSON.Merge(o, (JObject)component.DeepClone());
 
                                 break;
                             }
