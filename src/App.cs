@@ -137,15 +137,15 @@ namespace Render
             // later launches read it back.
             if (string.IsNullOrEmpty(locale))
             {
-                locale = (string)((JObject)gameJson).Get("app.default_lang");
+                locale = (string)gameJson.Get("app.default_lang");
                 Db.SetLanguage(locale);
             }
 
             I18n.SetLocale(locale);
-            I18n.SetConfig(((JObject)gameJson).JArrayGet("app.meta.t"));
+            I18n.SetConfig(gameJson.JArrayGet("app.meta.t"));
 
-            storeId = ((JObject)gameJson).IntGet("store.id");
-            storeGamePackType = (string)((JObject)gameJson).Get("store.game_pack_type");
+            storeId = gameJson.IntGet("store.id");
+            storeGamePackType = (string)gameJson.Get("store.game_pack_type");
             if (Application.internetReachability != NetworkReachability.NotReachable && !storeConfig.ContainsKey(storeId))
             {
                 // An empty placeholder is stored before the request returns, so a repeated Init
@@ -161,7 +161,7 @@ namespace Render
 
                     // The advertisement scene is registered as a plugin under the fixed id
                     // "advertisement", which is the id CheckIfPopupSignAd opens and closes.
-                    JObject advertisement = ((JObject)storeConfig[storeId]).JObjectGet("advertisement." + platform + ".scene");
+                    JObject advertisement = storeConfig[storeId].JObjectGet("advertisement." + platform + ".scene");
                     advertisement["id"] = "advertisement";
                     model.AddPlugin(advertisement);
                     CheckIfPopupSignAd();
@@ -343,7 +343,6 @@ namespace Render
         {
             payload = payload ?? new JObject();
             bool.TryParse((string)payload.GetValue("force"), out bool isForce);
-            bool stopAllPlugin = ((JObject)payload).BoolGet("stopAllPlugin");
             string to = (string)payload.GetValue("to") ?? "";
 
             // Only one dispatch runs at a time unless payload "force" is "true". The flag is
@@ -507,7 +506,7 @@ namespace Render
         {
             payload = payload ?? new JObject();
             string exitTransitionSceneUuid = (string)payload.GetValue("exitTransitionSceneUuid");
-            bool stopAllPlugin = ((JObject)payload).BoolGet("stopAllPlugin");
+            bool stopAllPlugin = payload.BoolGet("stopAllPlugin");
             if (isCgPlaying)
             {
                 // During CG replay, plugins are always stopped when the old scene exits.
@@ -719,9 +718,8 @@ namespace Render
                         // Opening a plugin that is already open does nothing.
                         if (find == null)
                         {
-                            JObject PluginJob = (JObject)pluginJob;
                             pluginModel["params"] = parameters;
-                            pluginModel["job"] = PluginJob;
+                            pluginModel["job"] = pluginJob;
                             Plugin pm = new Plugin(pluginModel);
                             Subscribe(pm);
                             find = new GePlugin(pm, options);
@@ -783,7 +781,7 @@ namespace Render
                 }
 
                 JObject gameJson = model.GetGameJson();
-                JArray cgConfig = (JArray)gameJson.JArrayGet("cg");
+                JArray cgConfig = gameJson.JArrayGet("cg");
                 if (key > cgConfig.Count)
                 {
                     return;
@@ -834,7 +832,7 @@ namespace Render
                     // On a language change, every plugin and scene re-renders fully with
                     // forTranslate set, and the sign-in and ad popups are checked again for the
                     // new language.
-                    JArray job = ((JObject)plugin.model.Job).JArrayGet("t");
+                    JArray job = plugin.model.Job.JArrayGet("t");
                     plugin.SetProps(plugin.model.Props, plugin.model.Parameters, job);
                     plugin.needRenderAll = true;
                     plugin.RerenderAll(option);
@@ -943,7 +941,7 @@ namespace Render
             // The sign-in popup shows only if the chosen language is in the store's supported list
             // for this platform. Until the request returns, the stored config is an empty
             // placeholder, and with none stored (offline at start) an empty one is read.
-            return ((JObject)storeConfig.GetValueOrDefault(storeId, new JObject())).JArrayGet($"sign.{platform}.supportLanguages").Any(t => t!.Value<string>() == selectLanguage);
+            return storeConfig.GetValueOrDefault(storeId, new JObject()).JArrayGet($"sign.{platform}.supportLanguages").Any(t => t.Value<string>() == selectLanguage);
         }
         
         private bool IfPopupAdvertisement()
@@ -961,7 +959,7 @@ namespace Render
             }
 
             // 只有支援的語言才會顯示此廣告Popup
-            bool includes = ((JObject)storeConfig.GetValueOrDefault(storeId, new JObject())).JObjectGet($"advertisement.{platform}").JArrayGet("supportLanguages").Any(t => t.Value<string>() == selectLanguage);
+            bool includes = storeConfig.GetValueOrDefault(storeId, new JObject()).JObjectGet($"advertisement.{platform}").JArrayGet("supportLanguages").Any(t => t.Value<string>() == selectLanguage);
             if (!includes)
             {
                 return false;
