@@ -832,8 +832,8 @@ namespace Render
                     // On a language change, every plugin and scene re-renders fully with
                     // forTranslate set, and the sign-in and ad popups are checked again for the
                     // new language.
-                    JArray job = plugin.model.Job.JArrayGet("t");
-                    plugin.SetProps(plugin.model.Props, plugin.model.Parameters, job);
+                    JArray translations = plugin.model.Job.JArrayGet("t");
+                    plugin.SetProps(plugin.model.Props, plugin.model.Parameters, translations);
                     plugin.needRenderAll = true;
                     plugin.RerenderAll(option);
                 });
